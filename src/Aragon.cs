@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Aragon : MonoBehaviour {
+	public bool inRange;
+}
