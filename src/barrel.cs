@@ -3,6 +3,7 @@ using System.Collections;
 
 public class barrel : MonoBehaviour {
 	public GameManager gameMGR;
+	int toggle = 0;
 
 	// Use this for initialization
 	void Start () {
@@ -17,7 +18,6 @@ public class barrel : MonoBehaviour {
 
 
 	void OnMouseDown () {
-			int toggle = 0;
 			if (toggle < 1)
 			{
 			Debug.Log ("clicked");
