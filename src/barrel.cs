@@ -30,7 +30,7 @@ public class barrel : MonoBehaviour {
 	void PickedUp () {
 		// The int overload of Random.Range excludes the max, so RNG is a whole number from 1 to
 		// 14.
-		float RNG = Random.Range (1,15);
+		int RNG = Random.Range (1,15);
 
 		// Values 1 to 9 drop one arrow at a random position in the fixed play area.
 		if (RNG < 10) {
